@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EntertainerController : MonoBehaviour {
+
+	public StateMachine stateMachine = new StateMachine();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PrincessController : MonoBehaviour {
+
+	public StateMachine stateMachine = new StateMachine();
+}

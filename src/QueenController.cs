@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class QueenController : MonoBehaviour {
+
+	public bool moving;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class WarriorController : MonoBehaviour {
+
+	public StateMachine stateMachine = new StateMachine();
+}

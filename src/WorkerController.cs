@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class WorkerController : MonoBehaviour {
+
+	public StateMachine stateMachine = new StateMachine();
+}
